@@ -2,9 +2,6 @@ using System;
 using System.ServiceModel;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using SOLRINEX.Framework;
-using SOLRINEX.Framework.Protocol.Factory;
-using SOLRINEX.Framework.Logging;
 
 namespace VelmeRa
 {

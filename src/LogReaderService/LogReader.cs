@@ -1,5 +1,57 @@
 namespace VelmeRa.LogReaderService
 {
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.ServiceContractAttribute(ConfigurationName="LogReaderService.ILogReader")]
+    public interface ILogReader
+    {
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/Read", ReplyAction="http://tempuri.org/ILogReader/ReadResponse")]
+        UnitLog[] Read(System.DateTime date, int[] units);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/Read", ReplyAction="http://tempuri.org/ILogReader/ReadResponse")]
+        System.Threading.Tasks.Task<UnitLog[]> ReadAsync(System.DateTime date, int[] units);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/ReadRange", ReplyAction="http://tempuri.org/ILogReader/ReadRangeResponse")]
+        UnitLog[] ReadRange(System.DateTime fromDate, System.DateTime toDate, int[] units);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/ReadRange", ReplyAction="http://tempuri.org/ILogReader/ReadRangeResponse")]
+        System.Threading.Tasks.Task<UnitLog[]> ReadRangeAsync(System.DateTime fromDate, System.DateTime toDate, int[] units);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/ReadRange2", ReplyAction="http://tempuri.org/ILogReader/ReadRange2Response")]
+        UnitLog2[] ReadRange2(System.DateTime fromDate, System.DateTime toDate, int[] units);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/ReadRange2", ReplyAction="http://tempuri.org/ILogReader/ReadRange2Response")]
+        System.Threading.Tasks.Task<UnitLog2[]> ReadRange2Async(System.DateTime fromDate, System.DateTime toDate, int[] units);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/ReadRange3", ReplyAction="http://tempuri.org/ILogReader/ReadRange3Response")]
+        UnitLog2[] ReadRange3(System.DateTime fromDate, System.DateTime toDate, int[] units, int[] users);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/ReadRange3", ReplyAction="http://tempuri.org/ILogReader/ReadRange3Response")]
+        System.Threading.Tasks.Task<UnitLog2[]> ReadRange3Async(System.DateTime fromDate, System.DateTime toDate, int[] units, int[] users);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/ReadRangeByMsgTypes", ReplyAction="http://tempuri.org/ILogReader/ReadRangeByMsgTypesResponse")]
+        UnitLog2[] ReadRangeByMsgTypes(System.DateTime fromDate, System.DateTime toDate, int[] units, int[] users, bool includeOutgoing, int[] messageTypes);
+        
+        [global::System.ServiceModel.OperationContractAttribute(Action="http://tempuri.org/ILogReader/ReadRangeByMsgTypes", ReplyAction="http://tempuri.org/ILogReader/ReadRangeByMsgTypesResponse")]
+        System.Threading.Tasks.Task<UnitLog2[]> ReadRangeByMsgTypesAsync(System.DateTime fromDate, System.DateTime toDate, int[] units, int[] users, bool includeOutgoing, int[] messageTypes);
+    }
+
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="UnitLog", Namespace="http://schemas.datacontract.org/2004/07/SOLRINEXLogReaderService")]
+    public class UnitLog
+    {
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public byte[][] Logs { get; set; }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public int UnitID { get; set; }
+        
+        [global::System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime Date { get; set; }
+    }
+
     /// <summary>
     /// Each call forwards to the WCF channel, which ClientBase opens on first use. Service faults
     /// and transport failures surface as exceptions from these calls, or inside the returned Task
