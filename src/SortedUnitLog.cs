@@ -10,7 +10,7 @@ namespace VelmeRa
         public void Sort(bool sortByServerTime)
         {
             // Either list being empty leaves Logs unchanged.
-            if (this.Logs == null || ((TupleOfbase64Binaryboolean[])this.Logs).Count() == 0) return;
+            if (this.Logs == null || this.Logs.Count() == 0) return;
             if (sortedLogs == null || this.sortedLogs.Count() == 0) return;
             // Logs is rebuilt from the sortedLogs keys alone. Entries with equal primary dates are
             // ordered by the other date.
