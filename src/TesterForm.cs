@@ -17,10 +17,10 @@ namespace VelmeRa
             // Cef may be initialized only once per process, and before any ChromiumWebBrowser
             // exists. The guard lets several forms share it.
             InitBrowser();
-            Load += Form1_Load;
+            Load += TesterForm_Load;
         }
 
-        void Form1_Load(object sender, EventArgs e)
+        void TesterForm_Load(object sender, EventArgs e)
         {
             // The browser is created on Load, after initialization has run in the constructor.
             browser = new ChromiumWebBrowser("www.inn.co.il");
