@@ -20,10 +20,10 @@ namespace VelmeRa
         public void SetBufferToShow(byte[] buffer = null)
         {
             this.buffer = buffer;
-            DispalyBufferAsText();
+            DisplayBufferAsText();
         }
 
-        private void DispalyBufferAsText()
+        private void DisplayBufferAsText()
         {
             // Null and zero-length buffers both show the placeholder.
             if (buffer == null || buffer.Length == 0)
